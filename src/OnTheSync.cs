@@ -126,6 +126,7 @@ namespace au.com.daldalio.OnTheSync
         /// </summary>
         private void Initialise()
         {
+            SetLocalDriveList();
             GetFileTypeList();
             this.SetFormSizeAndLocationFromSettings();
             LoadSettings();

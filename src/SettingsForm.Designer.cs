@@ -427,6 +427,8 @@ namespace au.com.daldalio.OnTheSync
             this.txtNumFiles.Text = "0";
             this.txtNumFiles.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.txtNumFiles, "If the number of files found is greater than this number, prompts the user whether to continue");
+            this.txtNumFiles.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumFiles_KeyPress);
+            this.txtNumFiles.Validating += new System.ComponentModel.CancelEventHandler(this.txtNumFiles_Validating);
             // 
             // chkWarn
             // 

@@ -61,9 +61,6 @@ namespace au.com.daldalio.OnTheSync
         private bool AddFolderListing(SortedList sltListing, string strPath, string strRelative,
             string strListingID)
         {
-            if (strCurrentListingID != strListingID)
-                return false;
-
             string strFolder = (strRelative.Length > 0) ? Path.Combine(strPath, strRelative) : strPath;
             string[] arrFiles;
             string[] arrFolders;

@@ -39,7 +39,6 @@ namespace au.com.daldalio.OnTheSync
             this.btnOK.TabIndex = 1;
             this.btnOK.Text = "&OK";
             this.btnOK.UseVisualStyleBackColor = true;
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // AboutForm
             // 

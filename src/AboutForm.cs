@@ -16,10 +16,5 @@ namespace au.com.daldalio.OnTheSync
                 Program.strAppName + " " +
                 version.Major.ToString() + "." + version.Minor.ToString();
         }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
     }
 }

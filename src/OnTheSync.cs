@@ -630,9 +630,9 @@ namespace au.com.daldalio.OnTheSync
         private string CheckSettings()
         {
             Control ctl = null;
-            // Trim backslash from end of location paths, if any.
-            if (strLocn1.EndsWith(@"\")) strLocn1 = strLocn1.Substring(0, strLocn1.Length - 1);
-            if (strLocn2.EndsWith(@"\")) strLocn2 = strLocn2.Substring(0, strLocn2.Length - 1);
+            // Trim the directory separator from end of location paths, if any.
+            if (strLocn1.EndsWith(Path.DirectorySeparatorChar.ToString())) strLocn1 = strLocn1.Substring(0, strLocn1.Length - 1);
+            if (strLocn2.EndsWith(Path.DirectorySeparatorChar.ToString())) strLocn2 = strLocn2.Substring(0, strLocn2.Length - 1);
 
             // Check locations, file types
             string strSettingsCheck = "";
@@ -670,12 +670,12 @@ namespace au.com.daldalio.OnTheSync
                     ctl = (ctl == null) ? cmbLocation2 : ctl;
                     strSettingsCheck += " * Entered locations are identical." + Environment.NewLine;
                 }
-                else if ((strL1 + @"\").ToUpper().IndexOf((strL2 + @"\").ToUpper()) == 0)
+                else if ((strL1 + Path.DirectorySeparatorChar).ToUpper().IndexOf((strL2 + Path.DirectorySeparatorChar).ToUpper()) == 0)
                 {
                     ctl = (ctl == null) ? cmbLocation1 : ctl;
                     strSettingsCheck += " * Location 1 is a sub-folder of Location 2." + Environment.NewLine;
                 }
-                else if ((strL2 + @"\").ToUpper().IndexOf((strL1 + @"\").ToUpper()) == 0)
+                else if ((strL2 + Path.DirectorySeparatorChar).ToUpper().IndexOf((strL1 + Path.DirectorySeparatorChar).ToUpper()) == 0)
                 {
                     ctl = (ctl == null) ? cmbLocation2 : ctl;
                     strSettingsCheck += " * Location 2 is a sub-folder of Location 1." + Environment.NewLine;

@@ -78,10 +78,12 @@ namespace au.com.daldalio.OnTheSync.Tests
         [InlineData("one", "missing", 2, "Location 2 does not exist.")]
         [InlineData("one", "one", 2, "Entered locations are identical.")]
         [InlineData("one", "two", 3, "No file type has been entered.")]
+        [InlineData("one", "one/in", 2, "Location 2 is a sub-folder of Location 1.")]
         public void SettingsCheckReportsEachFaultAndCopiesNothing(string location1, string location2, int fileTypes, string message)
         {
             Ui.Write(one, "a.txt", "a", now);
-            Func<string, string> folder = name => name == "one" ? one : name == "two" ? two : name == "" ? "" : one + "-missing";
+            string nested = Directory.CreateDirectory(Path.Combine(one, "in")).FullName;
+            Func<string, string> folder = name => name == "one" ? one : name == "two" ? two : name == "one/in" ? nested : name == "" ? "" : one + "-missing";
             Ui.Configure(folder(location1), folder(location2), 1);
             Settings.Default.FileTypes = fileTypes;
 
@@ -93,6 +95,18 @@ namespace au.com.daldalio.OnTheSync.Tests
             Assert.Contains("Invalid Settings: Please fix the following errors:", Assert.Single(dialogs.Texts));
             Assert.Contains(message, dialogs.Texts[0]);
             Assert.Empty(Directory.GetFiles(two));
+            Assert.Empty(Directory.GetFiles(nested));
+        }
+
+        [Fact]
+        public void LocationWithATrailingSeparatorCopiesIntoTheOtherLocation()
+        {
+            Ui.Write(one, "a.txt", "a", now);
+            Ui.Configure(one + Path.DirectorySeparatorChar, two, 1);
+
+            Ui.Run();
+
+            Assert.Equal("a", Ui.Read(two, "a.txt"));
         }
 
         [Theory]

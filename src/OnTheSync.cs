@@ -35,6 +35,7 @@ namespace au.com.daldalio.OnTheSync
         private Graphics canvas = null;
         private bool blnRunning = false;
         private bool blnCancelled = false;
+        private Thread thrWorker = null;
 
         private string strLocn1 = @"C:\";
         private string strLocn2 = @"D:\";
@@ -1544,6 +1545,15 @@ namespace au.com.daldalio.OnTheSync
             this.Cursor = Cursors.WaitCursor;
             this.SetResultPictureHandler(true);
 
+            // A cancelled worker may still be copying a file. It must stop before the flags are
+            // reset, or it would go on copying beside the new run.
+            while (thrWorker != null && thrWorker.IsAlive)
+            {
+                Thread.Sleep(200);
+                Application.DoEvents();
+            }
+            if (this.IsDisposed) return;
+
             // Disable UI fields until processing done
             this.blnRunning = true;
             this.blnCancelled = false;
@@ -1556,7 +1566,7 @@ namespace au.com.daldalio.OnTheSync
             this.ReadSettings();
 
             // Worker thread
-            ThreadingUtility.RunInMTAThread(
+            thrWorker = ThreadingUtility.RunInMTAThread(
                 new ThreadingUtility.ThreadDelegate(this.SyncFiles), threadPriority);
 
             while (blnRunning && !blnCancelled)

@@ -8,15 +8,16 @@ namespace au.com.daldalio.OnTheSync
 
         /// <summary>
         /// Starts the delegate on a new background thread in the multi-threaded apartment, at the
-        /// priority given, and returns at once.
+        /// priority given, and returns the thread at once.
         /// </summary>
-        public static void RunInMTAThread(ThreadDelegate method, ThreadPriority priority)
+        public static Thread RunInMTAThread(ThreadDelegate method, ThreadPriority priority)
         {
             Thread thread = new Thread(new ThreadStart(method));
             thread.SetApartmentState(ApartmentState.MTA);
             thread.IsBackground = true;
             thread.Priority = priority;
             thread.Start();
+            return thread;
         }
     }
 }

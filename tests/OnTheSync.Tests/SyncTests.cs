@@ -73,6 +73,44 @@ namespace au.com.daldalio.OnTheSync.Tests
             Assert.True((File.GetAttributes(Path.Combine(two, "a.txt")) & FileAttributes.ReadOnly) != 0);
         }
 
+        [Fact]
+        public void RunAfterCancelWaitsForTheCancelledCopyToStop()
+        {
+            // A large sparse file keeps the first run copying while Cancel and then Run are pressed.
+            using (FileStream big = File.Create(Path.Combine(one, "big.bin")))
+                big.SetLength(2L << 30);
+            Ui.Write(one, "z.txt", "z", now);
+            string three = Ui.NewFolder();
+            Ui.Configure(one, two, 1);
+
+            using (Timer timer = new Timer { Interval = 10 })
+            using (OnTheSync form = new OnTheSync(false))
+            {
+                form.Show();
+                timer.Tick += delegate
+                {
+                    if (Ui.Find<TextBox>(form, "txtResults").Text.Contains("Copying files..."))
+                    {
+                        timer.Stop();
+                        Ui.Find<Button>(form, "btnClose").PerformClick();
+                    }
+                };
+                timer.Start();
+                using (new Dialogs())
+                {
+                    Ui.Find<Button>(form, "btnOK").PerformClick();
+                    Assert.Contains("User cancelled.", Ui.Find<TextBox>(form, "txtResults").Text);
+                    Ui.Find<ComboBox>(form, "cmbLocation2").Text = three;
+                    Ui.Find<Button>(form, "btnOK").PerformClick();
+                }
+            }
+
+            Assert.Null(Ui.Read(two, "z.txt"));
+            Assert.Equal("z", Ui.Read(three, "z.txt"));
+            foreach (string folder in new[] { one, two, three })
+                Directory.Delete(folder, true);
+        }
+
         [Theory]
         [InlineData("", "two", 2, "Location 1 has not been entered.")]
         [InlineData("one", "missing", 2, "Location 2 does not exist.")]

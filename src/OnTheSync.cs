@@ -476,9 +476,9 @@ namespace au.com.daldalio.OnTheSync
             // Tints the text from red towards white as progress rises, e.g. at 50 of 100, i = 127,
             // giving colour (255,127,127).
             int i = (progressBar1.Value * 255) / progressBar1.Maximum;
-            canvas.DrawString(strMessage, new System.Drawing.Font("Tahoma", 8, FontStyle.Regular),
-                new SolidBrush((progressBar1.Value == 100) ? Color.White : Color.FromArgb(255, i, i)),
-                progressBar1.Width / 2 - 30, 2);
+            using (System.Drawing.Font font = new System.Drawing.Font("Tahoma", 8, FontStyle.Regular))
+            using (SolidBrush brush = new SolidBrush((progressBar1.Value == 100) ? Color.White : Color.FromArgb(255, i, i)))
+                canvas.DrawString(strMessage, font, brush, progressBar1.Width / 2 - 30, 2);
         }
 
         private delegate void ToggleCursorOrResultDelegate(bool blnWaitCursor);
@@ -562,6 +562,7 @@ namespace au.com.daldalio.OnTheSync
             AppendResultsText("files sorted.");
             SetProgress(100);
             objResult = objFileList.ShowDialog();
+            objFileList.Dispose();
             return objResult;
         }
 

@@ -232,7 +232,7 @@ namespace au.com.daldalio.OnTheSync
             bln2To1 = rb2To1.Checked || rbNewest.Checked;
             blnMoveFiles = Settings.Default.MoveFiles;
 
-            blnPreserveAttr = Settings.Default.FileAttributes == 1;
+            blnPreserveAttr = Settings.Default.FileAttributes == (int)FileAttributeOption.PreserveAttributes;
             blnSetArchive = Settings.Default.ArchiveBit;
             blnSetHidden = Settings.Default.HiddenBit;
             blnSetReadOnly = Settings.Default.ReadOnlyBit;
@@ -245,36 +245,31 @@ namespace au.com.daldalio.OnTheSync
             intTimePeriod = Settings.Default.TimePeriod;
 
             int i = Settings.Default.CopyRecentFilesOption;
-            blnUseFilesSinceDate = (i == 2);
+            blnUseFilesSinceDate = (i == (int)RecentFilesOptionSetting.Date);
 
             dteCopyFilesSince = Settings.Default.CopyFilesSince;
 
             i = Settings.Default.ComparisonType;
-            // ComparisonType: 1 = date, 2 = size, 3 = both. Any other value turns both comparisons
-            // off.
-            blnCompareByDate = (i == 1 || i == 3);
-            blnCompareBySize = (i == 2 || i == 3);
+            // Any other value turns both comparisons off.
+            blnCompareByDate = (i == (int)ComparisonSetting.Date || i == (int)ComparisonSetting.BothDateAndSize);
+            blnCompareBySize = (i == (int)ComparisonSetting.Size || i == (int)ComparisonSetting.BothDateAndSize);
 
             i = Settings.Default.CopyOption;
-            // CopyOption: 1 = only files missing at the destination, 2 = only files that exist
-            // there, 3 = both.
-            blnCopyIfDestFileNotExists = (i == 1 || i == 3);
-            blnCopyIfDestFileExists = (i == 2 || i == 3);
+            blnCopyIfDestFileNotExists = (i == (int)CopyOptionSetting.CopyIfDestinationDoesNotExist || i == (int)CopyOptionSetting.CopyRegardless);
+            blnCopyIfDestFileExists = (i == (int)CopyOptionSetting.CopyIfDestinationAlreadyExists || i == (int)CopyOptionSetting.CopyRegardless);
 
             i = Settings.Default.OpenFolders;
-            // OpenFolders: 2 = open location 1, 3 = open location 2, 4 = both. Any other value
-            // opens neither.
-            blnOpenLocn1Folder = (i == 2 || i == 4);
-            blnOpenLocn2Folder = (i == 3 || i == 4);
+            // Any other value opens neither.
+            blnOpenLocn1Folder = (i == (int)OpenFolderSetting.FirstFolder || i == (int)OpenFolderSetting.BothFolders);
+            blnOpenLocn2Folder = (i == (int)OpenFolderSetting.SecondFolder || i == (int)OpenFolderSetting.BothFolders);
 
             i = Settings.Default.ThreadPriority;
-            // Codes 5 down to 2 map to Highest down to BelowNormal; every other value, including 0
-            // or anything out of range, gives Lowest.
+            // Every other value, including 0 or anything out of range, gives Lowest.
             threadPriority =
-                (i == 5) ? ThreadPriority.Highest :
-                (i == 4) ? ThreadPriority.AboveNormal :
-                (i == 3) ? ThreadPriority.Normal :
-                (i == 2) ? ThreadPriority.BelowNormal : ThreadPriority.Lowest;
+                (i == (int)ThreadPriorityOption.Highest) ? ThreadPriority.Highest :
+                (i == (int)ThreadPriorityOption.AboveNormal) ? ThreadPriority.AboveNormal :
+                (i == (int)ThreadPriorityOption.Normal) ? ThreadPriority.Normal :
+                (i == (int)ThreadPriorityOption.BelowNormal) ? ThreadPriority.BelowNormal : ThreadPriority.Lowest;
         }
 
         /// <summary>
